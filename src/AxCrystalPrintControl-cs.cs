@@ -36,4 +36,52 @@ namespace AxCrystalPrintControlLib
 
     public delegate void _ICrystalPrintControlEvents_PrintingProgressEventHandler(object sender, _ICrystalPrintControlEvents_PrintingProgressEvent e);
 
+    /// <summary>
+    /// Hosts the print ActiveX control.
+    /// </summary>
+    public class AxCrystalPrintControl : System.Windows.Forms.AxHost
+    {
+        private ConnectionPointCookie cookie;
+        public event _ICrystalPrintControlEvents_FinishedEventHandler Finished;
+        public event _ICrystalPrintControlEvents_PrintingProgressEventHandler PrintingProgress;
+        public AxCrystalPrintControl() : base("baee131d-290a-4541-a50a-8936f159563a")
+        {
+        }
+
+        protected override void CreateSink()
+        {
+            cookie = new ConnectionPointCookie(GetOcx(), new AxCrystalPrintControlEventMulticaster(this), typeof(CrystalPrintControlLib._ICrystalPrintControlEvents));
+        }
+
+        internal void RaiseOnFinished(object sender, _ICrystalPrintControlEvents_FinishedEvent e)
+        {
+            Finished?.Invoke(sender, e);
+        }
+
+        internal void RaiseOnPrintingProgress(object sender, _ICrystalPrintControlEvents_PrintingProgressEvent e)
+        {
+            PrintingProgress?.Invoke(sender, e);
+        }
+    }
+
+    public class _ICrystalPrintControlEvents_FinishedEvent
+    {
+        public int status;
+        public string statusText;
+        public _ICrystalPrintControlEvents_FinishedEvent(int status, string statusText)
+        {
+            this.status = status;
+            this.statusText = statusText;
+        }
+    }
+
+    public class _ICrystalPrintControlEvents_PrintingProgressEvent
+    {
+        public int pageNumber;
+        public _ICrystalPrintControlEvents_PrintingProgressEvent(int pageNumber)
+        {
+            this.pageNumber = pageNumber;
+        }
+    }
+
 }
